@@ -1,3 +1,4 @@
+[assembly: Microsoft.AspNetCore.Razor.Hosting.RazorCompiledItem(typeof(AspNetCoreGeneratedDocument.Areas_PlatformVersions_Views_PlatformVersions_SetVersionType), "mvc.1.0.view", "/Areas/PlatformVersions/Views/PlatformVersions/SetVersionType.cshtml")]
 namespace AspNetCoreGeneratedDocument
 {
     using Microsoft.AspNetCore.Html;

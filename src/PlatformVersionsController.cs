@@ -1,0 +1,22 @@
+namespace Sellerix.PlatformVersions.Web.Area.Areas.PlatformVersions.Controllers
+{
+    using Microsoft.AspNetCore.Mvc;
+    using Sellerix.PlatformVersions.Web.Area.Areas.PlatformVersions.Models;
+
+    [Area("PlatformVersions")]
+    public class PlatformVersionsController : Controller
+    {
+        private readonly PlatformVersionStore store;
+
+        public PlatformVersionsController(PlatformVersionStore store)
+        {
+            this.store = store;
+        }
+
+        public IActionResult SetVersionType(byte platformId, string version)
+        {
+            return View(new PlatformVersionTypeEditModel(platformId, version,
+                store.GetVersionType(platformId, version)));
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Sellerix.PlatformVersions.Common.Enums
+{
+    public enum VersionType
+    {
+        Release,
+        Beta,
+        Deprecated
+    }
+}
