@@ -18,5 +18,16 @@ namespace Sellerix.PlatformVersions.Web.Area.Areas.PlatformVersions.Controllers
             return View(new PlatformVersionTypeEditModel(platformId, version,
                 store.GetVersionType(platformId, version)));
         }
+
+        [HttpPost]
+        public IActionResult SetVersionType(PlatformVersionTypeEditModel model)
+        {
+            if (!ModelState.IsValid)
+            {
+                return View(model);
+            }
+            store.SetVersionType(model.PlatformId, model.Version, model.Type);
+            return RedirectToAction("Edit", new { id = model.PlatformId });
+        }
     }
 }

@@ -20,5 +20,23 @@ namespace Backend.Tests
             Assert.Contains("href=\"/PlatformVersions/PlatformVersions\">Platform version</a>", html);
             Assert.Contains("href=\"/PlatformVersions/PlatformVersions/Edit/7\">Back to platform versions</a>", html);
         }
+
+        [Fact]
+        public async Task PostingTypeStoresOnlyValidType()
+        {
+            var client = new WebApplicationFactory<Program>().CreateClient(
+                new WebApplicationFactoryClientOptions { AllowAutoRedirect = false });
+            Task<HttpResponseMessage> Post(string type) => client.PostAsync(Page, new FormUrlEncodedContent(
+                new Dictionary<string, string> { ["PlatformId"] = "7", ["Version"] = "2.1", ["Type"] = type }));
+
+            var set = await Post("Beta");
+            Assert.Equal("/PlatformVersions/PlatformVersions/Edit/7", set.Headers.Location?.OriginalString);
+            Assert.Contains("<option selected=\"selected\">Beta</option>", await client.GetStringAsync(Page));
+
+            var invalid = await Post("Gamma");
+            Assert.Equal(System.Net.HttpStatusCode.OK, invalid.StatusCode);
+            Assert.Contains("The value &#x27;Gamma&#x27; is not valid for Type.", await invalid.Content.ReadAsStringAsync());
+            Assert.Contains("<option selected=\"selected\">Beta</option>", await client.GetStringAsync(Page));
+        }
     }
 }
