@@ -2,6 +2,7 @@ namespace Sellerix.PlatformVersions.Web.Area.Areas.PlatformVersions
 {
     using System.Collections.Concurrent;
     using Sellerix.PlatformVersions.Common.Enums;
+    using Sellerix.PlatformVersions.Web.Area.Areas.PlatformVersions.Models;
 
     /// <summary>
     /// Each platform version's type, kept in memory only: it is lost when the program stops.
@@ -21,6 +22,18 @@ namespace Sellerix.PlatformVersions.Web.Area.Areas.PlatformVersions
         public void SetVersionType(byte platformId, string version, VersionType type)
         {
             types[(platformId, version)] = type;
+        }
+
+        public IEnumerable<byte> GetPlatformIds()
+        {
+            return types.Keys.Select(key => key.PlatformId).Distinct().Order();
+        }
+
+        public IEnumerable<PlatformVersionTypeEditModel> GetVersions(byte platformId)
+        {
+            return types.Where(pair => pair.Key.PlatformId == platformId)
+                .OrderBy(pair => pair.Key.Version, StringComparer.Ordinal)
+                .Select(pair => new PlatformVersionTypeEditModel(platformId, pair.Key.Version, pair.Value));
         }
     }
 }

@@ -13,6 +13,16 @@ namespace Sellerix.PlatformVersions.Web.Area.Areas.PlatformVersions.Controllers
             this.store = store;
         }
 
+        public IActionResult Index()
+        {
+            return View(store.GetPlatformIds());
+        }
+
+        public IActionResult Edit(byte id)
+        {
+            return View(store.GetVersions(id));
+        }
+
         public IActionResult SetVersionType(byte platformId, string version)
         {
             return View(new PlatformVersionTypeEditModel(platformId, version,
